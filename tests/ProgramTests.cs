@@ -37,4 +37,15 @@ public class ProgramTests
 		Assert.Contains("75069767 * 460521439 = 34571237124234713", output);
 		Assert.Contains("Dauer:", output);
 	}
+
+	[Fact]
+	public void LoopTimerPrintsTimingsAndResults()
+	{
+		string output = Run("Loops_CSharp");
+		Assert.Matches(@"(?m)^Empty Loops in C#: \d+\r?$", output);
+		Assert.Matches(@"(?m)^Calc Loops in C#: \d+\r?$", output);
+		Assert.Matches(@"(?m)^Real Calc Loops in C#: \d+\r?$", output);
+		Assert.Contains("CalcLoop() returned 1000000000", output);
+		Assert.Contains("RealCalcLoop() returned 1500000000", output);
+	}
 }
