@@ -33,7 +33,7 @@ namespace RSA_Angriff
 			}
 
 			DateTime stop = DateTime.Now;
-			Console.WriteLine("Dauer:     {0}", (TimeSpan)(stop - start));
+			Console.WriteLine("Dauer:     {0}", stop - start);
 
 			Console.Write("Enter drücken");
 			Console.Read();
@@ -82,7 +82,7 @@ namespace RSA_Angriff
 				// The next bit o is 2m and the new mask is o | n. For example, m = 2 and n = 3
 				// give o = 4 and a mask of 7. The m > 0 check ends the descent once the int shift
 				// leaves the positive range.
-				int o = (int)(m << 1);
+				int o = m << 1;
 				int neu_m = o | n;
 
 				if ((res & n) == neu_n) { Prim(neu_m, o, i, j, res); }
