@@ -78,21 +78,21 @@ namespace RSA_Angriff
 				// The low bits of a product depend only on the low bits of its factors, so a
 				// branch survives only if its product matches z under mask n. For example, n = 3
 				// compares the last two bits.
-				long neu_n = z & n;
+				long zMasked = z & n;
 				// The next bit o is 2m and the new mask is o | n. For example, m = 2 and n = 3
 				// give o = 4 and a mask of 7. The m > 0 check ends the descent once the int shift
 				// leaves the positive range.
 				int o = m << 1;
-				int neu_m = o | n;
+				int newMask = o | n;
 
-				if ((res & n) == neu_n) { Prim(neu_m, o, i, j, res); }
+				if ((res & n) == zMasked) { Prim(newMask, o, i, j, res); }
 
 				// Each candidate either keeps bit m as 0 or sets it in i, in j, or in both.
 				long ii = i | m;
 				long jj = j | m;
-				if (((res = ii * j) & n) == neu_n) { Prim(neu_m, o, ii, j, res); }
-				if (((res = i * jj) & n) == neu_n) { Prim(neu_m, o, i, jj, res); }
-				if (((res = ii * jj) & n) == neu_n) { Prim(neu_m, o, ii, jj, res); }
+				if (((res = ii * j) & n) == zMasked) { Prim(newMask, o, ii, j, res); }
+				if (((res = i * jj) & n) == zMasked) { Prim(newMask, o, i, jj, res); }
+				if (((res = ii * jj) & n) == zMasked) { Prim(newMask, o, ii, jj, res); }
 			}
 			else if ((i < UBound) && (tmp == z))
 			{
